@@ -6,6 +6,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 internal static class SpesenToolStart
@@ -27,8 +28,8 @@ internal static class SpesenToolStart
         psi.UseShellExecute = false;
         // The child runs with its own folder as the working directory, not the launcher's.
         psi.WorkingDirectory = Path.GetDirectoryName(exePath);
-        // Wraps each argument in quotes and escapes inner quotes, so a"b becomes "a\"b".
-        psi.Arguments = string.Join(" ", args.Select(a => "\"" + a.Replace("\"", "\\\"") + "\""));
+        // Wraps each argument in quotes, doubles the backslashes before a quote or the end and escapes inner quotes, so a"b becomes "a\"b".
+        psi.Arguments = string.Join(" ", args.Select(a => "\"" + Regex.Replace(a, @"(\\*)(?=""|\z)", "$1$1").Replace("\"", "\\\"") + "\""));
         Process.Start(psi);
         // Returns 0 right after starting and does not wait for the child.
         return 0;

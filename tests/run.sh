@@ -11,10 +11,12 @@ t $? 1 missing
 
 # Launch from elsewhere: each argument forwarded, the Programm folder as working directory, exit 0.
 mkdir $B/Programm && mcs -out:$B/Programm/SpesenTool.exe stubs/SpesenTool.cs
-o=$(cd /tmp && mono $B/SpesenToolStart.exe 'a b' 'c"d' '')
+o=$(cd /tmp && mono $B/SpesenToolStart.exe 'a b' 'c"d' '' 'e\' 'f\"g')
 t "$? $o" "0 $B/Programm
 [a b]
 [c\"d]
-[]" launch
+[]
+[e\\]
+[f\\\"g]" launch
 echo "$p passed, $f failed"
 [ $f = 0 ]
